@@ -312,7 +312,7 @@ namespace NutsAndMilk
 			// 
 			this.Label_AvaliableSprites.Location = new System.Drawing.Point( 6, 347 );
 			this.Label_AvaliableSprites.Name = "Label_AvaliableSprites";
-			this.Label_AvaliableSprites.Size = new System.Drawing.Size( 77, 13 );
+			this.Label_AvaliableSprites.Size = new System.Drawing.Size( 77, 14 );
 			this.Label_AvaliableSprites.TabIndex = 1;
 			this.Label_AvaliableSprites.Text = "...";
 			this.Label_AvaliableSprites.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -385,7 +385,7 @@ namespace NutsAndMilk
 			// FormMain
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size( 639, 483 );
 			this.Controls.Add( this.DBP_Main );
 			this.Controls.Add( this.groupBox3 );

@@ -116,6 +116,7 @@ namespace NutsAndMilk
 
 		private void Menu_AddLevel_Click(object sender, EventArgs e)
 		{
+			palettes.StorePalette( rom.ROMStore );
 			// AddLevel may return null, and the current level is then kept.
 			Level newlevel = level.AddLevel( rom.ROMStore );
 			if( newlevel != null )
@@ -153,6 +154,7 @@ namespace NutsAndMilk
 
 		private void Menu_Palettes_Click(object sender, EventArgs e)
 		{
+			palettes.StorePalette( rom.ROMStore );
 			PaletteForm palform = new PaletteForm( palettes );
 			palform.ShowDialog( this );
 			if( palform.DialogResult != DialogResult.OK )
@@ -169,6 +171,7 @@ namespace NutsAndMilk
 			if( MessageBox.Show( "This will clear all level and sprite objects from this level.  Proceed?", "Sure?", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
 			{
 				level.Clear();
+				palettes.StorePalette( rom.ROMStore );
 				LoadLevelUpdate();
 			}
 		}

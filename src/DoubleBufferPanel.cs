@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication
+{
+	public class DoubleBufferPanel : Panel
+	{
+		public DoubleBufferPanel()
+		{
+			DoubleBuffered = true;
+		}
+	}
+}
