@@ -155,12 +155,14 @@ namespace NutsAndMilk
 		private void Menu_Palettes_Click(object sender, EventArgs e)
 		{
 			palettes.StorePalette( rom.ROMStore );
-			PaletteForm palform = new PaletteForm( palettes );
-			palform.ShowDialog( this );
-			if( palform.DialogResult != DialogResult.OK )
+			using( PaletteForm palform = new PaletteForm( palettes ) )
 			{
-				// Any answer other than OK re-reads the palettes to drop changes the dialog made.
-				palettes = new Palettes( rom.ROMStore, level.LevelIndex );
+				palform.ShowDialog( this );
+				if( palform.DialogResult != DialogResult.OK )
+				{
+					// Any answer other than OK re-reads the palettes to drop changes the dialog made.
+					palettes = new Palettes( rom.ROMStore, level.LevelIndex );
+				}
 			}
 			DBP_Main.Invalidate();
 			DBP_Objects.Invalidate();
@@ -190,12 +192,14 @@ namespace NutsAndMilk
 			LevelIndexInput levelin = new LevelIndexInput();
 			levelin.LevelMax = level.TotalLevels;
 
-			LoadLevel prompt = new LoadLevel( levelin );
-			prompt.ShowDialog( this );
-
-			if( prompt.DialogResult == DialogResult.OK )
+			using( LoadLevel prompt = new LoadLevel( levelin ) )
 			{
-				return levelin.Level;
+				prompt.ShowDialog( this );
+
+				if( prompt.DialogResult == DialogResult.OK )
+				{
+					return levelin.Level;
+				}
 			}
 			return -1;
 		}
@@ -280,7 +284,10 @@ namespace NutsAndMilk
 						if( level.SpriteBytes[j,i] > 0 )
 						{
 							// Blanks the cell so the level tile does not show behind the sprite.
-							G.FillRectangle( new SolidBrush( palettes.GetColArray(0)[0] ), j*16, i*16+16, 16, 16 );
+							using( SolidBrush brush = new SolidBrush( palettes.GetColArray(0)[0] ) )
+							{
+								G.FillRectangle( brush, j*16, i*16+16, 16, 16 );
+							}
 							using( Bitmap BM16 = MT.ComposeMetatile( level.SpriteBytes[j,i], palettes ) )
 							{
 								G.DrawImage( BM16, j*16, i*16+16, 16, 16 );
@@ -315,9 +322,9 @@ namespace NutsAndMilk
 					{
 						for( int j = 0; j < DBP_Main.Size.Width/32; j++ )
 						{
-							e.Graphics.DrawLine( new Pen( new SolidBrush( Color.White ) ), j*32-1, 2, j*32-1, DBP_Main.Size.Height );	
+							e.Graphics.DrawLine( Pens.White, j*32-1, 2, j*32-1, DBP_Main.Size.Height );	
 						}
-						e.Graphics.DrawLine( new Pen( new SolidBrush( Color.White ) ), 0, i*32-1, DBP_Main.Size.Width, i*32-1 );
+						e.Graphics.DrawLine( Pens.White, 0, i*32-1, DBP_Main.Size.Width, i*32-1 );
 					}
 				}
 			}
@@ -336,9 +343,15 @@ namespace NutsAndMilk
 				G.Clear( palettes.GetColArray(0)[0] );
 
 				for( int i = 0; i < MT.MetaTileCount; i++ )
-					G.DrawImage( MT.ComposeMetatile( (byte)i, palettes ), 0, i*16 );
+					using( Bitmap BM16 = MT.ComposeMetatile( (byte)i, palettes ) )
+					{
+						G.DrawImage( BM16, 0, i*16 );
+					}
 
-				G.DrawRectangle( new Pen( new SolidBrush(Color.Red), 2 ), 1, objectselect*16+1, 14, 14 );
+				using( Pen pen = new Pen( Color.Red, 2 ) )
+				{
+					G.DrawRectangle( pen, 1, objectselect*16+1, 14, 14 );
+				}
 
 				G.Dispose();
 
