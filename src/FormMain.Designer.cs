@@ -236,7 +236,7 @@ namespace NutsAndMilk
 			// Menu_AddLevel
 			// 
 			this.Menu_AddLevel.Name = "Menu_AddLevel";
-			this.Menu_AddLevel.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space;
+			this.Menu_AddLevel.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Insert;
 			this.Menu_AddLevel.Size = new System.Drawing.Size( 196, 22 );
 			this.Menu_AddLevel.Text = "&Add level";
 			this.Menu_AddLevel.Click += new System.EventHandler( this.Menu_AddLevel_Click );
@@ -244,7 +244,7 @@ namespace NutsAndMilk
 			// Menu_RemoveLevel
 			// 
 			this.Menu_RemoveLevel.Name = "Menu_RemoveLevel";
-			this.Menu_RemoveLevel.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space;
+			this.Menu_RemoveLevel.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Delete;
 			this.Menu_RemoveLevel.Size = new System.Drawing.Size( 196, 22 );
 			this.Menu_RemoveLevel.Text = "&Remove level";
 			this.Menu_RemoveLevel.Click += new System.EventHandler( this.Menu_RemoveLevel_Click );
