@@ -36,7 +36,10 @@ namespace NutsAndMilk
 					}
 				}
 			}
-			e.Graphics.DrawRectangle( new Pen( Color.Red, 2 ), entryselect%4*EntrySize + 1, entryselect/4*EntrySize + 1, EntrySize - 2, EntrySize - 2 );
+			using( Pen pen = new Pen( Color.Red, 2 ) )
+			{
+				e.Graphics.DrawRectangle( pen, entryselect%4*EntrySize + 1, entryselect/4*EntrySize + 1, EntrySize - 2, EntrySize - 2 );
+			}
 		}
 
 		private void DBP_Palettes_MouseClick( object sender, MouseEventArgs e )
